@@ -96,6 +96,18 @@ namespace PelleRo
 	[ComVisible(false)]
 	public delegate void _IExternalEventsHandlerCallback_OnStartEventChannelEventHandler();
 
+	[ComVisible(false)]
+	public delegate void _IExternalEventsHandlerCallback_OnEventEventHandler([In] eGxEntityType eEntityType, [In] UInt32 dwEntityId, [In] UInt32 dwEventCode, [In] DateTime dtEventTime, [In, MarshalAs(UnmanagedType.BStr)] String bstrEventMessage, [In, MarshalAs(UnmanagedType.BStr)] String bstrDetails, [In] Int32 lParam);
+
+	[ComVisible(false)]
+	public delegate void _IExternalEventsHandlerCallback_OnMessageReplyEventHandler([In, MarshalAs(UnmanagedType.BStr)] String bstrMessage, [In] UInt32 dwCookie);
+
+	[ComVisible(false)]
+	public delegate void _IExternalEventsHandlerCallback_OnRegisterCustomEventEventHandler([In, MarshalAs(UnmanagedType.BStr)] String bstrCustomEventId);
+
+	[ComVisible(false)]
+	public delegate void _IExternalEventsHandlerCallback_OnCustomEventEventHandler([In] eGxEntityType eEntityType, [In] UInt32 dwEntityId, [In, MarshalAs(UnmanagedType.BStr)] String bstrCustomEventId, [In] DateTime dtEventTime, [In, MarshalAs(UnmanagedType.BStr)] String bstrEventMessage, [In, MarshalAs(UnmanagedType.BStr)] String bstrDetails, [In] Int32 lParam);
+
 	// Generated from idl enum: eExtensionType
 	[Guid("7091668C-C573-46DC-B034-03247096EC0F")]
 	public enum eExtensionType : int

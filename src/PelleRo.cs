@@ -173,6 +173,18 @@ namespace PelleRo
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(6)]
 		public virtual extern void StartEventChannel([In] uint dwCookie);
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnHandlerStartedEventHandler OnHandlerStarted;
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnEventEventHandler OnEvent;
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnMessageReplyEventHandler OnMessageReply;
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnRegisterCustomEventEventHandler OnRegisterCustomEvent;
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnCustomEventEventHandler OnCustomEvent;
+
+		public virtual extern event _IExternalEventsHandlerCallback_OnStartEventChannelEventHandler OnStartEventChannel;
 	}
 
 	/// <summary>
@@ -334,5 +346,82 @@ namespace PelleRo
 		[DispId(6)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void StartEventChannel([In] uint dwCookie);
+	}
+
+	[Guid("F0A1A730-BAF3-48E6-BB39-3A31A91AC9A6")]
+	[CoClass(typeof(LantedorDiscoveryImplClass))]
+	[ComImport]
+	public interface LantedorDiscoveryImpl : IUnitDiscovery
+	{
+	}
+
+	[Guid("30639E8F-28A5-4079-92AE-7CD135356D98")]
+	[CoClass(typeof(LantedorExtensionHelpersClass))]
+	[ComImport]
+	public interface LantedorExtensionHelpers : IExtensionHelpers
+	{
+	}
+
+	[Guid("90E0CBEA-8C88-4C46-B020-38808519DDF4")]
+	[CoClass(typeof(LantedorExtensionImplClass))]
+	[ComImport]
+	public interface LantedorExtensionImpl : IExtension
+	{
+	}
+
+	[Guid("D9FC2143-0F53-4F15-8DFC-CEB631AD9EC5")]
+	[CoClass(typeof(LantedorExternalEventsHandlerClass))]
+	[ComImport]
+	public interface LantedorExternalEventsHandler : IExternalEventsHandler, _IExternalEventsHandlerCallback_Event
+	{
+	}
+
+	/// <summary>
+	/// The outgoing interface of LantedorExternalEventsHandlerClass. The native handler calls the
+	/// advised sinks through it by DispId.
+	/// </summary>
+	[Guid("D98E1B42-A445-40BC-9504-45F4108DDB09")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[ComImport]
+	public interface _IExternalEventsHandlerCallback
+	{
+		[DispId(1)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnHandlerStarted([In] int hr);
+
+		[DispId(2)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnEvent([In] eGxEntityType eEntityType, [In] uint dwEntityId, [In] uint dwEventCode, [In] DateTime dtEventTime, [In][MarshalAs(UnmanagedType.BStr)] string bstrEventMessage, [In][MarshalAs(UnmanagedType.BStr)] string bstrDetails, [In] int lParam);
+
+		[DispId(3)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnMessageReply([In][MarshalAs(UnmanagedType.BStr)] string bstrMessage, [In] uint dwCookie);
+
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnRegisterCustomEvent([In][MarshalAs(UnmanagedType.BStr)] string bstrCustomEventId);
+
+		[DispId(5)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnCustomEvent([In] eGxEntityType eEntityType, [In] uint dwEntityId, [In][MarshalAs(UnmanagedType.BStr)] string bstrCustomEventId, [In] DateTime dtEventTime, [In][MarshalAs(UnmanagedType.BStr)] string bstrEventMessage, [In][MarshalAs(UnmanagedType.BStr)] string bstrDetails, [In] int lParam);
+
+		[DispId(6)]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void OnStartEventChannel();
+	}
+
+	/// <summary>
+	/// The managed events of the outgoing interface. The runtime creates the provider named here
+	/// when a caller adds a handler on the coclass.
+	/// </summary>
+	[ComEventInterface(typeof(_IExternalEventsHandlerCallback), typeof(_IExternalEventsHandlerCallback_EventProvider))]
+	public interface _IExternalEventsHandlerCallback_Event
+	{
+		event _IExternalEventsHandlerCallback_OnHandlerStartedEventHandler OnHandlerStarted;
+		event _IExternalEventsHandlerCallback_OnEventEventHandler OnEvent;
+		event _IExternalEventsHandlerCallback_OnMessageReplyEventHandler OnMessageReply;
+		event _IExternalEventsHandlerCallback_OnRegisterCustomEventEventHandler OnRegisterCustomEvent;
+		event _IExternalEventsHandlerCallback_OnCustomEventEventHandler OnCustomEvent;
+		event _IExternalEventsHandlerCallback_OnStartEventChannelEventHandler OnStartEventChannel;
 	}
 }

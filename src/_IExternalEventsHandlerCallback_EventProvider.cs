@@ -370,5 +370,42 @@ namespace PelleRo
 			Cleanup();
 			GC.SuppressFinalize(this);
 		}
+
+		~_IExternalEventsHandlerCallback_EventProvider()
+		{
+			Cleanup();
+		}
+
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point, leaving the
+		/// provider as it is after its last sink was removed. It runs from the finalizer too, so
+		/// no exception gets out.
+		/// </summary>
+		private void Cleanup()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint == null)
+					{
+						return;
+					}
+					foreach (_IExternalEventsHandlerCallback_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+				catch (Exception)
+				{
+				}
+				finally
+				{
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+		}
 	}
 }

@@ -88,7 +88,7 @@ namespace PelleRo
 		}
 	}
 
-	internal sealed partial class _IExternalEventsHandlerCallback_EventProvider : _IExternalEventsHandlerCallback_Event, IDisposable
+	internal sealed class _IExternalEventsHandlerCallback_EventProvider : _IExternalEventsHandlerCallback_Event, IDisposable
 	{
 		// Fields
 		private WeakReference m_wkConnectionPointContainer;
@@ -107,12 +107,10 @@ namespace PelleRo
 		// Methods
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			// This is the IID of the outgoing source interface that FindConnectionPoint searches
 			// for.
-			Guid sourceInterfaceId = new Guid(new byte[] { 66, 27, 142, 217, 69, 164, 188, 64, 149, 4, 69, 244, 16, 141, 219, 9 });
-			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref sourceInterfaceId, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			Guid sourceInterfaceId = typeof(_IExternalEventsHandlerCallback).GUID;
+			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref sourceInterfaceId, out m_ConnectionPoint);
 			// The list is created at the same time as the connection point is found, so the two
 			// are always null together or non-null together.
 			m_aEventSinkHelpers = new ArrayList();
@@ -129,11 +127,9 @@ namespace PelleRo
 				Init();
 			}
 			_IExternalEventsHandlerCallback_SinkHelper sinkHelper = new _IExternalEventsHandlerCallback_SinkHelper();
-			int cookie = 0;
 			// The cookie has to be kept, because Unadvise needs it to disconnect exactly this sink
 			// later.
-			m_ConnectionPoint.Advise(sinkHelper, out cookie);
-			sinkHelper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 			return sinkHelper;
 		}
 

@@ -12,26 +12,26 @@ namespace PelleRo
 	public interface  IOmniApplication
 	{
 		// Interface: IOmniApplication Functions
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void OnSendStatus([In] Guid AppGuid, [In] ref byte bOmniStatusObj, [In] Int32 nMessageSize);
 		/// <summary>
 		/// Members of an InterfaceIsIUnknown interface map to vtable slots in declaration order, so
 		/// adding, removing or reordering any of these four methods moves every later call to the
 		/// wrong native entry.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void OnSendAppCommand([In] Guid AppGuid, [In] ref byte bOmniStatusObj, [In] Int32 nMessageSize);
+		void OnSendStatus([In] Guid AppGuid, [In] ref byte bOmniStatusObj, [In] Int32 nMessageSize);
 		/// <summary>
 		/// The ref byte parameter passes the address of the first byte of a caller-owned buffer,
 		/// and nMessageSize gives its length in bytes. Pass the first array element, and never give
 		/// a size larger than the array.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void OnSetAppConfig([In] Guid AppGuid, [In] ref byte bEntityConfigObj, [In] Int32 nMessageSize);
+		void OnSendAppCommand([In] Guid AppGuid, [In] ref byte bOmniStatusObj, [In] Int32 nMessageSize);
 		/// <summary>
 		/// Same buffer and length rule as the methods above. The config payload is read for
 		/// nMessageSize bytes starting at the referenced byte.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void OnSetAppConfig([In] Guid AppGuid, [In] ref byte bEntityConfigObj, [In] Int32 nMessageSize);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void OnDoAppAction([In] Guid AppGuid, [In] ref byte bActionObj, [In] Int32 nMessageSize);
 	}
@@ -43,20 +43,20 @@ namespace PelleRo
 	public interface  IUnitDiscovery
 	{
 		// Interface: IUnitDiscovery Functions
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Initialize();
 		/// <summary>
 		/// Slot order matters here as in IOmniApplication. Every method below is bound by position
 		/// in the vtable, not by name.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Terminate();
+		void Initialize();
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void GetDiscoveryData([MarshalAs(UnmanagedType.BStr)] out String pbstrDiscoveryName, out Int32 pbNeedAllSettings);
+		void Terminate();
 		/// <summary>
 		/// Both values come back through out parameters. pbNeedAllSettings is an Int32 rather than
 		/// bool because the native side returns a 32-bit flag.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void GetDiscoveryData([MarshalAs(UnmanagedType.BStr)] out String pbstrDiscoveryName, out Int32 pbNeedAllSettings);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetDiscoverySettings([In, ComAliasName("PelleRo.eExtensionType")]  eExtensionType eDiscoveryExtension, [In, MarshalAs(UnmanagedType.BStr)] String bstrDiscoverySettings);
 		[MethodImpl(MethodImplOptions.InternalCall)]

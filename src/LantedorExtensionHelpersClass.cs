@@ -12,13 +12,13 @@ namespace PelleRo
 	public class LantedorExtensionHelpersClass : IExtensionHelpers, LantedorExtensionHelpers
 	{
 		// Methods
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void CreateExtension([In, Out, MarshalAs(UnmanagedType.BStr)] ref string pbstrInstanceGuid, [In] uint dwDiscoveryPort, out uint pdwError);
 		/// <summary>
 		/// pbstrInstanceGuid is passed in both directions, so the native side can read the value
 		/// the caller supplies and overwrite it. pdwError returns an error code separately from the
 		/// HRESULT.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void CreateExtension([In, Out, MarshalAs(UnmanagedType.BStr)] ref string pbstrInstanceGuid, [In] uint dwDiscoveryPort, out uint pdwError);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void DeleteExtension([In, MarshalAs(UnmanagedType.BStr)] string bstrInstanceGuid);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
